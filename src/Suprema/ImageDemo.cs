@@ -337,9 +337,10 @@ namespace Suprema
                 }
             }
             
-            // Drawing through CreateGraphics is not retained by the control. ImageDemo_Paint
-            // reloads and redraws both images to restore it after a repaint.
-            Graphics g = pictureBox1.CreateGraphics();              // create graphics
+            // Drawn into a bitmap that becomes the picture box's Image, so the control repaints it
+            // itself.
+            pictureBox1.Image = new Bitmap(pictureBox1.ClientSize.Width, pictureBox1.ClientSize.Height);
+            Graphics g = Graphics.FromImage(pictureBox1.Image);     // create graphics
             Rectangle rect = new Rectangle(0, 0, pictureBox1.Width, pictureBox1.Height);       // create rect
 
             try
@@ -349,8 +350,7 @@ namespace Suprema
             }
             finally
             {
-                // Disposed in finally because a Graphics from CreateGraphics belongs to the
-                // caller.
+                // Disposed in finally because a Graphics from FromImage belongs to the caller.
                 g.Dispose();
             }
         }
@@ -406,7 +406,8 @@ namespace Suprema
                 }
             }
 
-            Graphics g = pictureBox2.CreateGraphics();              // create graphics
+            pictureBox2.Image = new Bitmap(pictureBox2.ClientSize.Width, pictureBox2.ClientSize.Height);
+            Graphics g = Graphics.FromImage(pictureBox2.Image);     // create graphics
             Rectangle rect = new Rectangle(0, 0, pictureBox2.Width, pictureBox2.Height);       // create rect
 
             try
