@@ -54,11 +54,12 @@ namespace Image_DemoCS.Tests
         }
 
         [Theory]
-        [InlineData("m_szFilename1", "btnExtact_Click")]
-        [InlineData("m_szFilename2", "btnExtarct2_Click")]
-        public void ExtractOnSlotReportsEnrollQuality(string slot, string handler)
+        [InlineData("m_szFilename1", "btnExtact_Click", "half.bmp")]
+        [InlineData("m_szFilename2", "btnExtarct2_Click", "half.bmp")]
+        [InlineData("m_szFilename1", "btnExtact_Click", "HALF.BMP")]
+        public void ExtractOnSlotReportsEnrollQuality(string slot, string handler, string name)
         {
-            SetSlot(slot, DrawImage("half.bmp", new Rectangle(0, 0, 32, 64)));
+            SetSlot(slot, DrawImage(name, new Rectangle(0, 0, 32, 64)));
 
             Assert.Contains("Template extraction is succeeded. Enroll Quality: 100", Click(handler));
         }

@@ -72,15 +72,14 @@ namespace Suprema
                 tbxMessage.AppendText("error! image file is empty\r\n");
                 return false;
             }
-            // LastIndexOf is case-sensitive and finds the text anywhere in the path. For example,
-            // C:\a.bmp.wsq gives 4 for ".bmp" and loads as BMP, while X.BMP matches neither
-            // branch.
-            if (szFilename.LastIndexOf(".bmp") > 0)
+            // LastIndexOf ignores case and finds the text anywhere in the path. For example,
+            // C:\a.bmp.wsq gives 4 for ".bmp" and loads as BMP.
+            if (szFilename.LastIndexOf(".bmp", StringComparison.OrdinalIgnoreCase) > 0)
             {
                 // load image file
                 ret = UFExtractor.LoadImageFromBMPFile(szFilename, out PixelBuffer, out Width, out Height);
             }
-            else if (szFilename.LastIndexOf(".wsq") > 0)
+            else if (szFilename.LastIndexOf(".wsq", StringComparison.OrdinalIgnoreCase) > 0)
             {
                 // load image file
                 ret = UFExtractor.LoadImageFromWSQFile(szFilename, out PixelBuffer, out Width, out Height);
@@ -301,7 +300,7 @@ namespace Suprema
             // even when loading fails.
             m_szFilename1 = dlg.FileName;
 
-            if (m_szFilename1.LastIndexOf(".bmp") > 0)
+            if (m_szFilename1.LastIndexOf(".bmp", StringComparison.OrdinalIgnoreCase) > 0)
             {
                 // load image file
                 ret = UFExtractor.LoadImageFromBMPFile(dlg.FileName, out PixelBuffer, out Width, out Height);
@@ -320,7 +319,7 @@ namespace Suprema
 
             // This is a separate if, not else-if. A path containing both texts is loaded twice,
             // and if the second load succeeds, the WSQ result is drawn.
-            if (m_szFilename1.LastIndexOf(".wsq") > 0)
+            if (m_szFilename1.LastIndexOf(".wsq", StringComparison.OrdinalIgnoreCase) > 0)
             {
                 // load image file
                 ret = UFExtractor.LoadImageFromWSQFile(dlg.FileName, out PixelBuffer, out Width, out Height);
@@ -375,7 +374,7 @@ namespace Suprema
             m_szFilename2 = dlg.FileName;
             // Same rules as btnLoad1_Click: the name is kept before loading, and both ifs below
             // can run for one path.
-            if (m_szFilename2.LastIndexOf(".bmp") > 0)
+            if (m_szFilename2.LastIndexOf(".bmp", StringComparison.OrdinalIgnoreCase) > 0)
             {
                 // load image file
                 ret = UFExtractor.LoadImageFromBMPFile(m_szFilename2, out PixelBuffer, out Width, out Height);
@@ -390,7 +389,7 @@ namespace Suprema
                     return;
                 }
             }
-            if (m_szFilename2.LastIndexOf(".wsq") > 0)
+            if (m_szFilename2.LastIndexOf(".wsq", StringComparison.OrdinalIgnoreCase) > 0)
             {
                 // load image file
                 ret = UFExtractor.LoadImageFromWSQFile(m_szFilename2, out PixelBuffer, out Width, out Height);
@@ -551,12 +550,12 @@ namespace Suprema
                 byte[] PixelBuffer = null;
                 int Width = 0;
                 int Height = 0;
-                if (m_szFilename1.LastIndexOf(".bmp") > 0)
+                if (m_szFilename1.LastIndexOf(".bmp", StringComparison.OrdinalIgnoreCase) > 0)
                 {
                     // load image file
                     ret = UFExtractor.LoadImageFromBMPFile(m_szFilename1, out PixelBuffer, out Width, out Height);
                 }
-                else if (m_szFilename1.LastIndexOf(".wsq") > 0)
+                else if (m_szFilename1.LastIndexOf(".wsq", StringComparison.OrdinalIgnoreCase) > 0)
                 {
                     // load image file
                     ret = UFExtractor.LoadImageFromWSQFile(m_szFilename1, out PixelBuffer, out Width, out Height);
@@ -589,12 +588,12 @@ namespace Suprema
                 UFE_STATUS ret = (UFE_STATUS)(-1);
                 byte[] PixelBuffer = null;
                 int Width = 0, Height = 0;
-                if (m_szFilename2.LastIndexOf(".bmp") > 0)
+                if (m_szFilename2.LastIndexOf(".bmp", StringComparison.OrdinalIgnoreCase) > 0)
                 {
                     // load image file
                     ret = UFExtractor.LoadImageFromBMPFile(m_szFilename2, out PixelBuffer, out Width, out Height);
                 }
-                else if (m_szFilename2.LastIndexOf(".wsq") > 0)
+                else if (m_szFilename2.LastIndexOf(".wsq", StringComparison.OrdinalIgnoreCase) > 0)
                 {
                     // load image file
                     ret = UFExtractor.LoadImageFromWSQFile(m_szFilename2, out PixelBuffer, out Width, out Height);
