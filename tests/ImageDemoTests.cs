@@ -54,9 +54,9 @@ namespace Image_DemoCS.Tests
         }
 
         [Theory]
-        [InlineData("m_szFilename1", "btnExtact_Click", "half.bmp")]
-        [InlineData("m_szFilename2", "btnExtarct2_Click", "half.bmp")]
-        [InlineData("m_szFilename1", "btnExtact_Click", "HALF.BMP")]
+        [InlineData("m_szFilename1", "btnExtract1_Click", "half.bmp")]
+        [InlineData("m_szFilename2", "btnExtract2_Click", "half.bmp")]
+        [InlineData("m_szFilename1", "btnExtract1_Click", "HALF.BMP")]
         public void ExtractOnSlotReportsEnrollQuality(string slot, string handler, string name)
         {
             SetSlot(slot, DrawImage(name, new Rectangle(0, 0, 32, 64)));
@@ -101,7 +101,7 @@ namespace Image_DemoCS.Tests
             File.Copy(DrawImage("left.bmp", new Rectangle(0, 0, 32, 64)), path);
             SetSlot("m_szFilename1", path);
 
-            string message = Click("btnExtact_Click");
+            string message = Click("btnExtract1_Click");
 
             Assert.StartsWith("UFExtractor LoadImageFromFile: ", message);
             Assert.DoesNotContain("Enroll Quality", message);

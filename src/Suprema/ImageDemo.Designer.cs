@@ -38,9 +38,9 @@ namespace Suprema
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
             this.btnLoad1 = new System.Windows.Forms.Button();
-            this.btnload2 = new System.Windows.Forms.Button();
-            this.btnExtact = new System.Windows.Forms.Button();
-            this.btnExtarct2 = new System.Windows.Forms.Button();
+            this.btnLoad2 = new System.Windows.Forms.Button();
+            this.btnExtract1 = new System.Windows.Forms.Button();
+            this.btnExtract2 = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
@@ -159,39 +159,39 @@ namespace Suprema
             this.btnLoad1.UseVisualStyleBackColor = true;
             this.btnLoad1.Click += new System.EventHandler(this.btnLoad1_Click);
             // 
-            // btnload2
+            // btnLoad2
             // 
-            this.btnload2.Location = new System.Drawing.Point(7, 275);
-            this.btnload2.Name = "btnload2";
-            this.btnload2.Size = new System.Drawing.Size(108, 23);
-            this.btnload2.TabIndex = 8;
-            this.btnload2.Text = "Load Image";
-            this.btnload2.UseVisualStyleBackColor = true;
-            this.btnload2.Click += new System.EventHandler(this.btnload2_Click);
+            this.btnLoad2.Location = new System.Drawing.Point(7, 275);
+            this.btnLoad2.Name = "btnLoad2";
+            this.btnLoad2.Size = new System.Drawing.Size(108, 23);
+            this.btnLoad2.TabIndex = 8;
+            this.btnLoad2.Text = "Load Image";
+            this.btnLoad2.UseVisualStyleBackColor = true;
+            this.btnLoad2.Click += new System.EventHandler(this.btnLoad2_Click);
             // 
-            // btnExtact
+            // btnExtract1
             // 
-            this.btnExtact.Location = new System.Drawing.Point(124, 275);
-            this.btnExtact.Name = "btnExtact";
-            this.btnExtact.Size = new System.Drawing.Size(110, 22);
-            this.btnExtact.TabIndex = 9;
-            this.btnExtact.Text = "Extract";
-            this.btnExtact.UseVisualStyleBackColor = true;
-            this.btnExtact.Click += new System.EventHandler(this.btnExtact_Click);
+            this.btnExtract1.Location = new System.Drawing.Point(124, 275);
+            this.btnExtract1.Name = "btnExtract1";
+            this.btnExtract1.Size = new System.Drawing.Size(110, 22);
+            this.btnExtract1.TabIndex = 9;
+            this.btnExtract1.Text = "Extract";
+            this.btnExtract1.UseVisualStyleBackColor = true;
+            this.btnExtract1.Click += new System.EventHandler(this.btnExtract1_Click);
             // 
-            // btnExtarct2
+            // btnExtract2
             // 
-            this.btnExtarct2.Location = new System.Drawing.Point(121, 276);
-            this.btnExtarct2.Name = "btnExtarct2";
-            this.btnExtarct2.Size = new System.Drawing.Size(114, 22);
-            this.btnExtarct2.TabIndex = 10;
-            this.btnExtarct2.Text = "Extract";
-            this.btnExtarct2.UseVisualStyleBackColor = true;
-            this.btnExtarct2.Click += new System.EventHandler(this.btnExtarct2_Click);
+            this.btnExtract2.Location = new System.Drawing.Point(121, 276);
+            this.btnExtract2.Name = "btnExtract2";
+            this.btnExtract2.Size = new System.Drawing.Size(114, 22);
+            this.btnExtract2.TabIndex = 10;
+            this.btnExtract2.Text = "Extract";
+            this.btnExtract2.UseVisualStyleBackColor = true;
+            this.btnExtract2.Click += new System.EventHandler(this.btnExtract2_Click);
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.btnExtact);
+            this.groupBox1.Controls.Add(this.btnExtract1);
             this.groupBox1.Controls.Add(this.btnLoad1);
             this.groupBox1.Controls.Add(this.pictureBox1);
             this.groupBox1.ForeColor = System.Drawing.Color.Black;
@@ -204,8 +204,8 @@ namespace Suprema
             // 
             // groupBox2
             // 
-            this.groupBox2.Controls.Add(this.btnExtarct2);
-            this.groupBox2.Controls.Add(this.btnload2);
+            this.groupBox2.Controls.Add(this.btnExtract2);
+            this.groupBox2.Controls.Add(this.btnLoad2);
             this.groupBox2.Controls.Add(this.pictureBox2);
             this.groupBox2.ForeColor = System.Drawing.Color.Black;
             this.groupBox2.Location = new System.Drawing.Point(287, 67);
@@ -257,9 +257,9 @@ namespace Suprema
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.PictureBox pictureBox2;
         private System.Windows.Forms.Button btnLoad1;
-        private System.Windows.Forms.Button btnload2;
-        private System.Windows.Forms.Button btnExtact;
-        private System.Windows.Forms.Button btnExtarct2;
+        private System.Windows.Forms.Button btnLoad2;
+        private System.Windows.Forms.Button btnExtract1;
+        private System.Windows.Forms.Button btnExtract2;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.GroupBox groupBox2;
     }

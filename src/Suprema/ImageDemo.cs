@@ -355,7 +355,7 @@ namespace Suprema
         }
 
         // Second image Load button event handle
-        private void btnload2_Click(object sender, EventArgs e)
+        private void btnLoad2_Click(object sender, EventArgs e)
         {
             UFE_STATUS ret = (UFE_STATUS)(-1);
             byte[] PixelBuffer = null;
@@ -421,7 +421,7 @@ namespace Suprema
         }
 
         // First image Extract button event handle
-        private void btnExtact_Click(object sender, EventArgs e)
+        private void btnExtract1_Click(object sender, EventArgs e)
         {
             // Extracts from the file last loaded as Image1 with the current selections. The
             // template is dropped once the quality is reported.
@@ -480,7 +480,7 @@ namespace Suprema
         }
 
         // Second image Extract button event handle
-        private void btnExtarct2_Click(object sender, EventArgs e)
+        private void btnExtract2_Click(object sender, EventArgs e)
         {
             byte[] Template2 = new byte[MAX_TEMPLATE_SIZE];
             int TemplateSize2;
